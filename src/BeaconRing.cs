@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Marker component so Beacon can find its rings.
+/// </summary>
+public class BeaconRing : MonoBehaviour
+{
+	
+}

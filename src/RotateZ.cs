@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class RotateZ : MonoBehaviour
+{
+	private Transform thisTransform;
+	private Vector3 rotation;
+
+    public float rotationSpeedInit = 400.0f;
+
+	private void Start()
+	{
+		// Speed is read once here, so later changes have no effect.
+		rotation = new Vector3(0, 0, (float)(rotationSpeedInit));
+		thisTransform = transform;
+	}
+
+	private void Update()
+	{
+		thisTransform.Rotate(rotation * Time.deltaTime);
+	}
+}
