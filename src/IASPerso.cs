@@ -33,11 +33,13 @@ public class IASPerso : MonoBehaviour
 {	
 	public static List<IASOne> allIAS = null;
 
+	// The feed's address, a setting as a Unity scene would set it.
+	public string cURL = "https://www.northwind-studio.example/IAS/IAS.php";
+
 	private void Start()
 	{
 		allIAS = new List<IASOne>();
 		
-		string cURL = "https://www.northwind-studio.example/IAS/IAS.php";
         WWW www = new WWW(cURL);
         StartCoroutine(WaitForGetRequest(www, 0));
 	}
