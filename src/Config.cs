@@ -12,7 +12,7 @@ public class Config
 	/// Ratios of the screen to the 1024 x 768 reference size the layout is drawn for.
 	/// </summary>
 	public static float WidthRatio { get { return Screen.width/1024f; } }
-	public static float HeightRatio { get { return Screen.height/768f; } }
+	public static float HeightRatio { get { return HeightRealRatio; } }
 	public static float HeightRealRatio { get { return Screen.height/768f; } }
 
 	// Read at start from the keys BatchModule.setAchat saves, so a purchase holds after a restart.
