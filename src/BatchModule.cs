@@ -83,7 +83,9 @@ public class BatchModule : MonoBehaviour
 				Application.LoadLevel("menu");
 			}
 		}
-		// Consumes the event so GUI underneath the full-screen dialog gets no clicks.
-		Event.current.Use();
+		// Consumes the event so GUI underneath the full-screen dialog gets no clicks; layout and repaint events are left alone.
+		if(Event.current.type != EventType.Layout && Event.current.type != EventType.Repaint) {
+			Event.current.Use();
+		}
 	}
 }

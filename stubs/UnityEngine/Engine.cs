@@ -222,7 +222,7 @@ namespace UnityEngine
 		{
 			Time.deltaTime = dt;
 			Time.time += dt;
-			Event.current = new Event { click = click };
+			Event.current = new Event { click = click, type = click.HasValue ? EventType.MouseDown : EventType.Repaint };
 			click = null;
 
 			foreach (MonoBehaviour script in Scripts().Where(s => !s.awoken)) {

@@ -115,16 +115,20 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>The frame's event: a click at a screen point, or none.</summary>
+	public enum EventType { MouseDown, Repaint, Layout, Used }
+
+	/// <summary>The frame's event: a click at a screen point, or else a repaint.</summary>
 	public class Event
 	{
 		public static Event current = new Event();
 
 		internal Vector2? click;
+		public EventType type = EventType.Repaint;
 
 		public void Use()
 		{
 			click = null;
+			type = EventType.Used;
 		}
 	}
 }
