@@ -108,7 +108,7 @@ public class AdmobController : MonoBehaviour
 	public bool isInterstitielLoaded() {
 		bool resultat = false;
         if(Application.platform == RuntimePlatform.Android) {
-			resultat = (bool)jo.Call<bool>("isInterstitialLoaded");
+			resultat = jo.Call<bool>("isInterstitialLoaded");
 		}
 		
 		if(Config.DEBUG) {
@@ -124,7 +124,7 @@ public class AdmobController : MonoBehaviour
 	public bool isAdMini() {
 		bool resultat = false;
         if(Application.platform == RuntimePlatform.Android) {
-			resultat = (bool)jo.Call<bool>("isAdMini");
+			resultat = jo.Call<bool>("isAdMini");
 		}
 		
 		if(Config.DEBUG) {

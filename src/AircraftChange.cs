@@ -58,14 +58,14 @@ public class AircraftChange : MonoBehaviour
 			// regular.
 			countPI+=Time.deltaTime*2;
 			transform.Translate(
-				(float)sign*new Vector3(
+				sign*new Vector3(
 				0,
 				Mathf.Sin(countPI*0.25f)/700f+
 				Mathf.Sin(countPI*0.4f)/750.0f,
 				0));
 			
 			transform.Rotate(
-				(float)sign*new Vector3(
+				sign*new Vector3(
 				Mathf.Sin(countPI*0.6f)/40.0f + Mathf.Sin(countPI*0.4f)/50.0f,
 				0,
 				Mathf.Sin(countPI*1)/40.0f + Mathf.Sin(countPI*0.85f)/45.0f
@@ -81,7 +81,7 @@ public class AircraftChange : MonoBehaviour
 		Sens = sens;
 		this.gameObject.SetActive (true);
 		// Starts 13 units off to the side given by sens, e.g. sens 1 starts at x = -13.
-		currentX = -hideX * (float)Sens;
+		currentX = -hideX * Sens;
 		Step = 0;
 	}
 	

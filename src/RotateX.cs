@@ -11,7 +11,7 @@ public class RotateX : MonoBehaviour
    	private void Start()
 	{
 		// Speed is read once here, so later changes have no effect.
-		rotation = new Vector3((float)(rotationSpeedInit), 0,0);
+		rotation = new Vector3(rotationSpeedInit, 0,0);
 		thisTransform = transform;
 	}
 	

@@ -11,7 +11,7 @@ public class RotateY : MonoBehaviour
 	{
 		// Overrides any inspector value, so this always spins at 500 degrees per second.
 		rotationSpeedInit = 500;
-		rotation = new Vector3(0, (float)(rotationSpeedInit), 0);
+		rotation = new Vector3(0, rotationSpeedInit, 0);
 		thisTransform = transform;
 	}
 

@@ -10,7 +10,7 @@ public class RotateZ : MonoBehaviour
 	private void Start()
 	{
 		// Speed is read once here, so later changes have no effect.
-		rotation = new Vector3(0, 0, (float)(rotationSpeedInit));
+		rotation = new Vector3(0, 0, rotationSpeedInit);
 		thisTransform = transform;
 	}
 
