@@ -62,14 +62,14 @@ public class SimpleDiag : MonoBehaviour
 			GUI.skin.GetStyle("MissionLabel").normal.textColor = Color.black;
 			// Text is measured first so it can be right-aligned 10 scaled pixels from the screen
 			// edge.
-			Vector2 cc = GUI.skin.GetStyle("MissionLabel").CalcSize(new GUIContent("Mission Locked"));
-			GUI.Label(new Rect (Screen.width-cc.x-10*Config.WidthRatio, 8*Config.HeightRatio, cc.x, cc.y), "Mission Locked", "MissionLabel");
+			Vector2 lockedTitleSize = GUI.skin.GetStyle("MissionLabel").CalcSize(new GUIContent("Mission Locked"));
+			GUI.Label(new Rect (Screen.width-lockedTitleSize.x-10*Config.WidthRatio, 8*Config.HeightRatio, lockedTitleSize.x, lockedTitleSize.y), "Mission Locked", "MissionLabel");
 			GUI.skin.GetStyle("MissionLabel").normal.textColor = tmp;
 			GUI.skin.GetStyle("MissionLabel2").fontSize = Mathf.RoundToInt(16*Config.WidthRatio); 
-			Vector2 bb = GUI.skin.GetStyle("MissionLabel2").CalcSize(new GUIContent("You cannot start this mission"));
-			GUI.Label(new Rect (Screen.width-bb.x-10*Config.WidthRatio, 12*Config.HeightRatio+cc.y, bb.x, bb.y), "You cannot start this mission", "MissionLabel2");
-			bb = GUI.skin.GetStyle("MissionLabel2").CalcSize(new GUIContent("for the moment"));
-			GUI.Label(new Rect (Screen.width-bb.x-10*Config.WidthRatio, 12*Config.HeightRatio+cc.y+bb.y, bb.x, bb.y), "for the moment", "MissionLabel2");
+			Vector2 lockedLineSize = GUI.skin.GetStyle("MissionLabel2").CalcSize(new GUIContent("You cannot start this mission"));
+			GUI.Label(new Rect (Screen.width-lockedLineSize.x-10*Config.WidthRatio, 12*Config.HeightRatio+lockedTitleSize.y, lockedLineSize.x, lockedLineSize.y), "You cannot start this mission", "MissionLabel2");
+			lockedLineSize = GUI.skin.GetStyle("MissionLabel2").CalcSize(new GUIContent("for the moment"));
+			GUI.Label(new Rect (Screen.width-lockedLineSize.x-10*Config.WidthRatio, 12*Config.HeightRatio+lockedTitleSize.y+lockedLineSize.y, lockedLineSize.x, lockedLineSize.y), "for the moment", "MissionLabel2");
 			
 			break;
 		case 2:
@@ -86,11 +86,11 @@ public class SimpleDiag : MonoBehaviour
 
 			// currentMission must be a valid index into Config.AllMissions before dialog 2 is
 			// shown.
-			Vector2 c = GUI.skin.GetStyle("MissionLabel").CalcSize(new GUIContent(Config.AllMissions[currentMission].line1));
-			Utils.drawOutline("MissionLabel", Config.AllMissions[currentMission].line1, new Rect (Screen.width-c.x-10*Config.WidthRatio, 8*Config.HeightRatio, c.x, c.y), Color.red, Color.white, 2, false);
+			Vector2 titleSize = GUI.skin.GetStyle("MissionLabel").CalcSize(new GUIContent(Config.AllMissions[currentMission].line1));
+			Utils.drawOutline("MissionLabel", Config.AllMissions[currentMission].line1, new Rect (Screen.width-titleSize.x-10*Config.WidthRatio, 8*Config.HeightRatio, titleSize.x, titleSize.y), Color.red, Color.white, 2, false);
 			GUI.skin.GetStyle("MissionLabel2").fontSize = Mathf.RoundToInt(16*Config.WidthRatio);
-			Vector2 d = GUI.skin.GetStyle("MissionLabel2").CalcSize(new GUIContent(Config.AllMissions[currentMission].line2));
-			GUI.Label(new Rect (Screen.width-d.x-10*Config.WidthRatio, 12*Config.HeightRatio+c.y, d.x, d.y), Config.AllMissions[currentMission].line2, "MissionLabel2");
+			Vector2 lineSize = GUI.skin.GetStyle("MissionLabel2").CalcSize(new GUIContent(Config.AllMissions[currentMission].line2));
+			GUI.Label(new Rect (Screen.width-lineSize.x-10*Config.WidthRatio, 12*Config.HeightRatio+titleSize.y, lineSize.x, lineSize.y), Config.AllMissions[currentMission].line2, "MissionLabel2");
 			GUI.skin.GetStyle("LongBT").fontSize = Mathf.RoundToInt(22*Config.WidthRatio); 
 			// Negative top padding lifts the button text slightly.
 			GUI.skin.GetStyle("LongBT").padding.top = Mathf.RoundToInt(-2*Config.HeightRatio); 
@@ -98,7 +98,7 @@ public class SimpleDiag : MonoBehaviour
 			float sizeX2 = 125*Config.WidthRatio;
 			float sizeY2 = 62.5f*Config.HeightRatio;
 			// Go sits below both measured text lines plus a 24 pixel gap.
-			if (GUI.Button(new Rect (Screen.width-sizeX2-10*Config.WidthRatio, 24*Config.HeightRatio+c.y+d.y, sizeX2, sizeY2), "Go !", "LongBT")) {
+			if (GUI.Button(new Rect (Screen.width-sizeX2-10*Config.WidthRatio, 24*Config.HeightRatio+titleSize.y+lineSize.y, sizeX2, sizeY2), "Go !", "LongBT")) {
 				myMenu.launchMission(currentMission);
 			}
 			break;
